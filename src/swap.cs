@@ -64,9 +64,8 @@ public class swap : MonoBehaviour {
 		x5=position6.transform.position.x;
 		y5=position6.transform.position.y;
 		z5=position6.transform.position.z;
-		// Only count 2 gives a different layout, moving each car one slot along; counts 1 and 3 to
-		// 6 all use the same arrangement, with car1 on position3, car2 on position2 and car3 on
-		// position1.
+		// Count 1 puts car1 to car6 on position3, 2, 1, 4, 5 and 6; each later count moves every
+		// car one more slot along that order, car1 taking car6's slot.
 		if(count==1)
 		{
 		car1.transform.position=new Vector3(x2,y2,z2);
@@ -89,39 +88,39 @@ public class swap : MonoBehaviour {
 		}
 		if(count==3)
 		{
-		car1.transform.position=new Vector3(x2,y2,z2);
-		car2.transform.position=new Vector3(x1,y1,z1);
-		car3.transform.position=new Vector3(x,y,z);
-		car4.transform.position=new Vector3(x3,y3,z3);
-		car5.transform.position=new Vector3(x4,y4,z4);
-		car6.transform.position=new Vector3(x5,y5,z5);
+		car1.transform.position=new Vector3(x4,y4,z4);
+		car2.transform.position=new Vector3(x5,y5,z5);
+		car3.transform.position=new Vector3(x2,y2,z2);
+		car4.transform.position=new Vector3(x1,y1,z1);
+		car5.transform.position=new Vector3(x,y,z);
+		car6.transform.position=new Vector3(x3,y3,z3);
 		}
 		if(count==4)
 		{
-		car1.transform.position=new Vector3(x2,y2,z2);
-		car2.transform.position=new Vector3(x1,y1,z1);
-		car3.transform.position=new Vector3(x,y,z);
-		car4.transform.position=new Vector3(x3,y3,z3);
-		car5.transform.position=new Vector3(x4,y4,z4);
-		car6.transform.position=new Vector3(x5,y5,z5);
+		car1.transform.position=new Vector3(x3,y3,z3);
+		car2.transform.position=new Vector3(x4,y4,z4);
+		car3.transform.position=new Vector3(x5,y5,z5);
+		car4.transform.position=new Vector3(x2,y2,z2);
+		car5.transform.position=new Vector3(x1,y1,z1);
+		car6.transform.position=new Vector3(x,y,z);
 		}
 		if(count==5)
 		{
-		car1.transform.position=new Vector3(x2,y2,z2);
-		car2.transform.position=new Vector3(x1,y1,z1);
-		car3.transform.position=new Vector3(x,y,z);
-		car4.transform.position=new Vector3(x3,y3,z3);
-		car5.transform.position=new Vector3(x4,y4,z4);
-		car6.transform.position=new Vector3(x5,y5,z5);
+		car1.transform.position=new Vector3(x,y,z);
+		car2.transform.position=new Vector3(x3,y3,z3);
+		car3.transform.position=new Vector3(x4,y4,z4);
+		car4.transform.position=new Vector3(x5,y5,z5);
+		car5.transform.position=new Vector3(x2,y2,z2);
+		car6.transform.position=new Vector3(x1,y1,z1);
 		}
 		if(count==6)
 		{
-		car1.transform.position=new Vector3(x2,y2,z2);
-		car2.transform.position=new Vector3(x1,y1,z1);
-		car3.transform.position=new Vector3(x,y,z);
-		car4.transform.position=new Vector3(x3,y3,z3);
-		car5.transform.position=new Vector3(x4,y4,z4);
-		car6.transform.position=new Vector3(x5,y5,z5);
+		car1.transform.position=new Vector3(x1,y1,z1);
+		car2.transform.position=new Vector3(x,y,z);
+		car3.transform.position=new Vector3(x3,y3,z3);
+		car4.transform.position=new Vector3(x4,y4,z4);
+		car5.transform.position=new Vector3(x5,y5,z5);
+		car6.transform.position=new Vector3(x2,y2,z2);
 		}
 	}
 
