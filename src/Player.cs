@@ -72,7 +72,10 @@ public class Player : MonoBehaviour {
 
 		} else if (Carcollider.collided == 1) 
 		{
+			if(!explosion.activeSelf)
+			{
 			explosionsound.Play ();
+			}
 			explosion.SetActive(true);
 			// Counts from the first crashed frame; the game-over scene loads once more than two
 			// seconds have passed.

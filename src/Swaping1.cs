@@ -66,6 +66,14 @@ public class Swaping1 : MonoBehaviour {
 				}
 				break;
 				
+			case TouchPhase.Ended:
+			case TouchPhase.Canceled:
+				if(i == swipeIndex)
+				{
+					swipeIndex = -1;
+				}
+				break;
+				
 			}
 		}
 	}

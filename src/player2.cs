@@ -69,10 +69,13 @@ public class player2 : MonoBehaviour {
 		} 
 		else if(Carcollider.collided == 1)
 		{
-			explosionsound.Play();
+			if (!explosion.activeSelf)
+			{
+				explosionsound.Play();
+			}
 			explosion.SetActive (true);
 			// time is never reset in the shown code, so after 2 seconds of crash frames the
-			// Gameover scene loads; explosionsound.Play restarts each frame meanwhile.
+			// Gameover scene loads; the explosion sound starts once, on the first of them.
 			time = time + Time.deltaTime;
 			if (time > 2) {
 				Application.LoadLevel ("Gameover");

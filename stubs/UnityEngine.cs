@@ -135,10 +135,10 @@ namespace UnityEngine
 	{
 		bool playing;
 
+		/// <summary>Starts the clip, or restarts it from the beginning when it is playing.</summary>
 		public void Play()
 		{
-			if (!playing)
-				Engine.Print("sound " + gameObject.name + " started");
+			Engine.Print("sound " + gameObject.name + (playing ? " restarted" : " started"));
 			playing = true;
 		}
 
@@ -335,7 +335,7 @@ namespace UnityEngine
 		}
 	}
 
-	public enum TouchPhase { Began, Moved }
+	public enum TouchPhase { Began, Moved, Ended, Canceled }
 
 	public struct Touch
 	{

@@ -122,8 +122,11 @@ public class GameTests : IDisposable
 
 	static void Crash()
 	{
-		Play("hit traffic playercar", "frames 110");
+		string output = Play("hit traffic playercar", "frames 110");
 		Assert.True(Find("explosion").activeSelf);
+		// The explosion sound starts once and plays through, not restarted on each crashed frame.
+		Assert.Contains("sound explosionsound started", output);
+		Assert.DoesNotContain("sound explosionsound restarted", output);
 		Assert.Contains("scene Gameover loaded", Play("frames 15"));
 	}
 
