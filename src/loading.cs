@@ -3,7 +3,7 @@ using UnityEngine;
 public class loading : MonoBehaviour {
 
 	/// <summary>
-	/// Only count is set in the shown code; the three images are not touched here.
+	/// Only count is set; the three images are not touched here.
 	/// </summary>
 	public GameObject image1;
 	public GameObject image2;

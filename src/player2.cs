@@ -74,8 +74,8 @@ public class player2 : MonoBehaviour {
 				explosionsound.Play();
 			}
 			explosion.SetActive (true);
-			// time is never reset in the shown code, so after 2 seconds of crash frames the
-			// Gameover scene loads; the explosion sound starts once, on the first of them.
+			// time is never reset, so after 2 seconds of crash frames the Gameover scene
+			// loads; the explosion sound starts once, on the first of them.
 			time = time + Time.deltaTime;
 			if (time > 2) {
 				Application.LoadLevel ("Gameover");

@@ -26,8 +26,8 @@ public class pointcollider : MonoBehaviour {
 		if  (collision.gameObject.tag == "playercar")
 		{
 			
-			// Static flag consumed and cleared by player2.Update; extra hits before then merge
-			// into one point.
+			// Static flag consumed and cleared by Player.Update or player2.Update; extra hits before
+			// then merge into one point.
 			addpoint = 1;
 
 		}
