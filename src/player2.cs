@@ -10,8 +10,8 @@ public class player2 : MonoBehaviour {
 	/// </summary>
 	public static float speed;
 	public Text score;
-    private int score3;
-	private int score2;
+    private int totalscore;
+	private int runscore;
 	private int scorecheck;
 	private int scorecheck2;
 	private int scorecheck3;
@@ -32,7 +32,7 @@ public class player2 : MonoBehaviour {
     void Start () 
 	{
 		points = 0;
-		score2 = 0;
+		runscore = 0;
 		score.text = "0";
 		speed = 90f;
 		if (!menu.audioon) 
@@ -41,7 +41,7 @@ public class player2 : MonoBehaviour {
 		}
 		racesound.Play ();
 		// "score" is the running total across runs; the levelNscore keys hold the best per level.
-		score3 = PlayerPrefs.GetInt("score");
+		totalscore = PlayerPrefs.GetInt("score");
 		scorecheck = PlayerPrefs.GetInt ("level1score");
 		scorecheck2 = PlayerPrefs.GetInt ("level2score");
 		scorecheck3 = PlayerPrefs.GetInt ("level3score");
@@ -85,48 +85,48 @@ public class player2 : MonoBehaviour {
 		// branches.
 		if (Cashcollider.collided) 
 		{
-			score2 ++;
-            score3 ++;
+			runscore ++;
+            totalscore ++;
 			Cashcollider.collided = false;
-			score.text = score2.ToString();
-            PlayerPrefs.SetInt("score",score3);
+			score.text = runscore.ToString();
+            PlayerPrefs.SetInt("score",totalscore);
 			// The stored bests are read once in Start, so a new best is written on every later
 			// pickup in the run; e.g. best 5, run reaches 6, 7, 8, each is saved.
-			if (PlayerPrefs.GetInt ("level") == 1 && score2 > scorecheck) 
+			if (PlayerPrefs.GetInt ("level") == 1 && runscore > scorecheck) 
 			{
-				PlayerPrefs.SetInt ("level1score",score2);
+				PlayerPrefs.SetInt ("level1score",runscore);
 			} 
-			if (PlayerPrefs.GetInt ("level") == 2 && score2 > scorecheck2) 
+			if (PlayerPrefs.GetInt ("level") == 2 && runscore > scorecheck2) 
 			{
-				PlayerPrefs.SetInt ("level2score",score2);
+				PlayerPrefs.SetInt ("level2score",runscore);
 			}
-			if (PlayerPrefs.GetInt ("level") == 3 && score2 > scorecheck3) 
+			if (PlayerPrefs.GetInt ("level") == 3 && runscore > scorecheck3) 
 			{
-				PlayerPrefs.SetInt ("level3score",score2);
+				PlayerPrefs.SetInt ("level3score",runscore);
 			}
-			if (PlayerPrefs.GetInt ("level") == 4 && score2 > scorecheck4) 
+			if (PlayerPrefs.GetInt ("level") == 4 && runscore > scorecheck4) 
 			{
-				PlayerPrefs.SetInt ("level4score",score2);
+				PlayerPrefs.SetInt ("level4score",runscore);
 			}
-			if (PlayerPrefs.GetInt ("level") == 5 && score2 > scorecheck5) 
+			if (PlayerPrefs.GetInt ("level") == 5 && runscore > scorecheck5) 
 			{
-				PlayerPrefs.SetInt ("level5score",score2);
+				PlayerPrefs.SetInt ("level5score",runscore);
 			}
-			if (PlayerPrefs.GetInt ("level") == 6 && score2 > scorecheck6) 
+			if (PlayerPrefs.GetInt ("level") == 6 && runscore > scorecheck6) 
 			{
-				PlayerPrefs.SetInt ("level6score",score2);
+				PlayerPrefs.SetInt ("level6score",runscore);
 			}
-            if (PlayerPrefs.GetInt("level") == 7 && score2 > scorecheck7)
+            if (PlayerPrefs.GetInt("level") == 7 && runscore > scorecheck7)
             {
-                PlayerPrefs.SetInt("level7score", score2);
+                PlayerPrefs.SetInt("level7score", runscore);
             }
-            if (PlayerPrefs.GetInt("level") == 8 && score2 > scorecheck8)
+            if (PlayerPrefs.GetInt("level") == 8 && runscore > scorecheck8)
             {
-                PlayerPrefs.SetInt("level8score", score2);
+                PlayerPrefs.SetInt("level8score", runscore);
             }
-            if (PlayerPrefs.GetInt("level") == 9 && score2 > scorecheck9)
+            if (PlayerPrefs.GetInt("level") == 9 && runscore > scorecheck9)
             {
-                PlayerPrefs.SetInt("level9score", score2);
+                PlayerPrefs.SetInt("level9score", runscore);
             }
         }
 	}
